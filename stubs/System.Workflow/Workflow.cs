@@ -271,9 +271,7 @@ namespace System.Workflow.Runtime {
         internal void End(Activity workflow, Exception exception) {
             this.instances.Remove(workflow.InstanceId);
             if (exception != null) {
-                if (this.WorkflowTerminated != null) {
-                    this.WorkflowTerminated(this, new WorkflowTerminatedEventArgs { Exception = exception });
-                }
+                this.WorkflowTerminated?.Invoke(this, new WorkflowTerminatedEventArgs { Exception = exception });
             } else if (this.WorkflowCompleted != null) {
                 PropertyInfo[] properties = workflow.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
                 this.WorkflowCompleted(this, new WorkflowCompletedEventArgs { OutputParameters = properties.ToDictionary(p => p.Name, p => p.GetValue(workflow)) });
