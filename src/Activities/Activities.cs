@@ -39,14 +39,14 @@ namespace MIBERA.Workflow.Activities {
 
     // Sends the document to the nearest manager of the employee who holds the position (the direct manager where it is empty).
     public class ManagerActivity : Activity {
-        public static DependencyProperty EmployeeUserNameProperty = DependencyProperty.Register("EmployeeUserName", typeof(string), typeof(MIBERA.Workflow.Activities.ManagerActivity));
+        public static DependencyProperty EmployeeUserNameProperty = DependencyProperty.Register("EmployeeUserName", typeof(string), typeof(ManagerActivity));
 
         public string EmployeeUserName {
             get {
-                return ((string)(base.GetValue(MIBERA.Workflow.Activities.ManagerActivity.EmployeeUserNameProperty)));
+                return (string)base.GetValue(ManagerActivity.EmployeeUserNameProperty);
             }
             set {
-                base.SetValue(MIBERA.Workflow.Activities.ManagerActivity.EmployeeUserNameProperty, value);
+                base.SetValue(ManagerActivity.EmployeeUserNameProperty, value);
             }
         }
 
