@@ -317,8 +317,8 @@ namespace System.Workflow.Runtime {
             try {
                 while (activity != null) {
                     CompositeActivity composite = activity as CompositeActivity;
-                    if (composite is ListenActivity) {
-                        this.waiting = (ListenActivity)composite;
+                    if (composite is ListenActivity listen) {
+                        this.waiting = listen;
                         return;
                     }
                     if (composite != null && composite.Activities.Count > 0) {
